@@ -1,3 +1,5 @@
+using System;
+
 namespace Gameoflife.Protocol;
 
 public readonly record struct Cell(int X, int Y)
